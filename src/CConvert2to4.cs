@@ -682,5 +682,12 @@ public partial class CConvert2to4
 		}
 		return val;
 	}
+	/// <summary>
+	/// Rounds half away from zero to rank decimals, as the decimal text of val reads.
+	/// </summary>
+	public double ToRound(double val, int rank)
+	{
+		return (double)Math.Round((decimal)val, rank, MidpointRounding.AwayFromZero);
+	}
 
 }

@@ -292,6 +292,15 @@ namespace Lxml
             }
         }
 
+        /// <summary>
+        /// 1行をファイルに追記する
+        /// </summary>
+
+        public void WriteLine(String path, String line, Encoding enc)
+        {
+            File.AppendAllText(path, line + Environment.NewLine, enc);
+        }
+
         public XML AddItem(String name)
         {
             this.mItems.Add(new XML(name, this));
@@ -333,9 +342,23 @@ namespace Lxml
     {
         public bool res;
 
+        public ROOT_XML()
+        {
+            Make("");
+        }
+
         /// <summary>
-        /// Make must be called before ReadXML or AddItem. The parameterless constructor leaves the
-        /// item list and attributes unset.
+        /// ファイルから読み込む。resは読めたかどうかを示す
+        /// </summary>
+        public ROOT_XML(string path, string NameSpace)
+        {
+            Make("");
+            mNameSpace = NameSpace;
+            res = ReadXML(path, "");
+        }
+
+        /// <summary>
+        /// Make must be called before ReadXML or AddItem. Both constructors call it.
         /// </summary>
         public void Make(string name)
         {
@@ -433,6 +456,21 @@ namespace Lxml
 
                 return false;
             }
+        }
+
+        /// <summary>
+        /// XML宣言と配下のアイテムを新しいファイルに書き出す。既にあるファイルは置き換える
+        /// </summary>
+        public Boolean SaveRootXML(String path, Encoding enc)
+        {
+            File.Delete(path);
+            WriteLine(path, "<?xml version=\"1.0\" encoding=\"" + enc.WebName + "\"?>", enc);
+
+            foreach (XML item in this.mItems)
+            {
+                item.SaveXML(path, enc);
+            }
+            return true;
         }
     }
 }
