@@ -1124,10 +1124,10 @@ public class TSFormControlData : TSBase
         {
             XSection mXSect = (XSection)_XSections[cXS];
             
-            // A new XSections group opens only when both refAlign and refVertical differ from
-            // those of the currently open group. Sections of one group must be consecutive in
-            // _XSections to share a header.
-            if (getAlignNmFix != mXSect._refAlign && getVertiNmFix != mXSect._refVertical)
+            // A new XSections group opens when refAlign or refVertical differs from those of the
+            // currently open group. Sections of one group must be consecutive in _XSections to
+            // share a header.
+            if (getAlignNmFix != mXSect._refAlign || getVertiNmFix != mXSect._refVertical)
             {
                 // Closes the group opened for an earlier section before opening the next. The
                 // first section has none to close.
@@ -1239,9 +1239,8 @@ public class TSFormControlData : TSBase
 
                 mXML3 = mXML3.AddItem("MeasurePnt");
 
-                // The order of the three numbers here is y, x, E. Reading takes the first token as
-                // x.
-                mXML3.Value = mMP._y.ToString() + " " + mMP._x.ToString() + " " + mMP._E.ToString();
+                // The three numbers are written x, y, E, the order in which they are read.
+                mXML3.Value = mMP._x.ToString() + " " + mMP._y.ToString() + " " + mMP._E.ToString();
 
                 mXML3.Attribute.Add("pntName", mMP._pntName);
 

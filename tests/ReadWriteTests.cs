@@ -67,4 +67,15 @@ public class ReadWriteTests
 	{
 		AssertModelValues(RoundTrip(Read(DataPath("ver2.xml"))));
 	}
+
+	[Fact]
+	public void SaveXML_KeepsMeasuredPointCoordinatesAndCrossSectionGroups()
+	{
+		TSFormControlData d = RoundTrip(Read(DataPath("ver2.xml")));
+		MeasurePnt m = (MeasurePnt)((MeasurePnts)d._MeasurePnts[0])._MeasurePnt[0];
+		Assert.Equal(new double[] { 3.51, 20.01, 10.43 }, new double[] { m._x, m._y, m._E });
+		Assert.Equal(new[] { "V1", "V2" }, d._refVertical);
+		Assert.Equal(new[] { 0, 1 }, new[] { ((XSection)d._XSections[0])._refSet, ((XSection)d._XSections[1])._refSet });
+		Assert.Equal(40, ((XSection)d._XSections[1])._cumulativeDist);
+	}
 }
