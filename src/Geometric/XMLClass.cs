@@ -275,10 +275,10 @@ namespace Geometric{
 			//一から直線に垂線を引き円弧の中心座標を求める
 			m_cx = p.mx;
 			m_cy = p.my;
-			// b is the central angle in degrees, twice the angle between the centre-to-midpoint
-			// line and the radius; e.g. r=10, chord 10 gives a of about 8.66, b=60, arc length of
-			// about 10.47.
-			double b = CommonFunc.Acos(a/m_r)*2;
+			// b is the central angle in degrees of the short arc that Get_Point walks in either
+			// direction, twice the angle between the centre-to-midpoint line and the radius; e.g.
+			// r=10, chord 10 gives a of about 8.66, b=60, arc length of about 10.47.
+			double b = CommonFunc.Acos(Math.Abs(a)/m_r)*2;
 			m_Len = m_r*2*Math.PI*(b/360);
 		}
 		//距離指定で線を取る（円弧の）
@@ -737,7 +737,7 @@ public class Alignment:TSBase
 	//値変換系関数
 	public CRS getCRS()
 	{
-		TSFormControlData w = (TSFormControlData)this._parent;
+		TSFormControlData w = (TSFormControlData)this._parent._parent;
 		return w.getCRS(this._refCRS);
 	}
 	//初期化メソッド
