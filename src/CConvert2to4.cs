@@ -257,6 +257,8 @@ public partial class CConvert2to4
 				}
 				_new_hrz._IntermediatePnts = _imbtap;
 
+				_new_hrz._Superelevation = new Dat.CSuperelevation(_new_hrz);
+
 				//GmElement要素の追加
 				foreach (GmElement _gme in _hrz._GmElement)
 				{
@@ -354,6 +356,8 @@ public partial class CConvert2to4
 				_new_arr._AlignmentList.Add(_new_algn);
 			}
 			_new_g._Alignments = _new_arr;
+			_new_g._GmPntsGrp = new Dat.CGmPntsGrp(_new_g);
+			_new_g._ExVerticalSurfaceLines = new Dat.CExVerticalSurfaceLines(_new_g);
 			_to._RoadGmList.Add(_new_g);
 		}
 
@@ -445,9 +449,8 @@ public partial class CConvert2to4
 
 						_cptap._existence = _cp._existence;
 						
-						// This second assignment replaces the one above, so only __existence
-						// reaches the output.
-						_cptap._existence = _cp.__existence; 
+						// The presence flag decides whether existence is written.
+						_cptap.__existence = _cp.__existence;
 
 						_bftap._ComposedPntList.Add(_cptap);
 					}

@@ -63,13 +63,13 @@ public class GeometryTests
 		XSection xs1 = (XSection)d._XSections[0];
 		XSection xs2 = (XSection)d._XSections[1];
 		ComposedPnt cl = (ComposedPnt)((BuildForm)xs1._BuildForms[0])._ComposedPnts[0];
-		MeasurePnts mps = d.getFormControl("Fill");
+		MeasurePnts mps = d.getFormControl("FormControl");
 		MeasurePnt m1 = (MeasurePnt)mps._MeasurePnt[0];
 		MeasurePnt m2 = (MeasurePnt)mps._MeasurePnt[1];
 
-		Assert.Same(m1, cl.getControlFormPoint("Fill"));
-		Assert.Null(cl.getControlFormPoint("Cut"));
-		Assert.Null(((ComposedPnt)((BuildForm)xs2._BuildForms[0])._ComposedPnts[0]).getControlFormPoint("Fill"));
+		Assert.Same(m1, cl.getControlFormPoint("FormControl"));
+		Assert.Null(cl.getControlFormPoint("Any"));
+		Assert.Null(((ComposedPnt)((BuildForm)xs2._BuildForms[0])._ComposedPnts[0]).getControlFormPoint("FormControl"));
 		Assert.Same(m2, mps.getMeasurePnt(30, "CL"));
 		Assert.Null(mps.getMeasurePnt(30, "L1"));
 		Assert.Same(cl, m1.getComposedPnt());
