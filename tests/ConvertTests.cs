@@ -5,8 +5,6 @@ using Xunit;
 
 public class ConvertTests
 {
-	static XmlNamespaceManager ns;
-
 	// Converts the example's sample as the example program does, with the n-th build form given
 	// formTypes[n], and loads the written version 4 file.
 	static XmlDocument ConvertSample(string type, params int[] formTypes)
@@ -25,9 +23,6 @@ public class ConvertTests
 			Assert.True(new CConvert2to4(d, type, "工事A", "会社B", "", phases, forms).Convert().SaveXML(path));
 			XmlDocument doc = new XmlDocument();
 			doc.Load(path);
-			ns = new XmlNamespaceManager(doc.NameTable);
-			ns.AddNamespace("tsf", "http://www.nilim.go.jp/ts/main/TSFormControl-4.0");
-			ns.AddNamespace("rgm", "http://www.nilim.go.jp/ts/main/RoadGM");
 			return doc;
 		}
 		finally
@@ -38,6 +33,9 @@ public class ConvertTests
 
 	static List<string> Values(XmlDocument doc, string xpath)
 	{
+		XmlNamespaceManager ns = new XmlNamespaceManager(doc.NameTable);
+		ns.AddNamespace("tsf", "http://www.nilim.go.jp/ts/main/TSFormControl-4.0");
+		ns.AddNamespace("rgm", "http://www.nilim.go.jp/ts/main/RoadGM");
 		List<string> r = new List<string>();
 		foreach (XmlNode n in doc.SelectNodes(xpath, ns))
 			r.Add(n.Value);
@@ -50,8 +48,7 @@ public class ConvertTests
 		XmlDocument doc = ConvertSample("道路土工", 1, 2, 3);
 		string hrz = "/tsf:TSFormControlData/rgm:RoadGm/rgm:Alignments/rgm:Alignment/rgm:Horizontal";
 		Assert.Equal(new[] { "20.0000", "10.0000" }, Values(doc, hrz + "/rgm:StationEquation/rgm:Interval/@*"));
-		Assert.Equal(new[] { "L1", "C1", "K1" }, Values(doc, hrz + "/rgm:GmElement/*/@Name"));
-		Assert.Equal(3, doc.SelectNodes(hrz + "/rgm:GmElement/rgm:Line | " + hrz + "/rgm:GmElement/rgm:Curve | " + hrz + "/rgm:GmElement/rgm:Clothoid", ns).Count);
+		Assert.Equal(new[] { "L1", "C1", "K1" }, Values(doc, hrz + "/rgm:GmElement/rgm:Line/@Name | " + hrz + "/rgm:GmElement/rgm:Curve/@Name | " + hrz + "/rgm:GmElement/rgm:Clothoid/@Name"));
 
 		string xs = "/tsf:TSFormControlData/tsf:XSections";
 		Assert.Equal(new[] { "路体盛土工", "掘削工", "その他" }, Values(doc, xs + "/tsf:XSection/tsf:BuildForm/@xSectType"));
