@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Dat=TotalStation4;//TS交換標準施工管理データ3.0版用のネームスペース
 public partial class CConvert2to4
@@ -45,14 +46,13 @@ public partial class CConvert2to4
 		if (_from == null)return null;
 
 		Dat.CTSFormControlData _to = new Dat.CTSFormControlData();
-		// Only the first cross-section is read here; an empty _XSections throws before any output
-		// is built, so at least one cross-section is required.
-		XSection _tmpxs = (XSection)_from._XSections[0];
+		// Only the first cross-section is read here; with no cross-sections it is null.
+		XSection _tmpxs = _from._XSections.Count > 0 ? (XSection)_from._XSections[0] : null;
 		
 		///////////////////////////////////////////////////////////////
 
-		System.DateTime temptime=System.DateTime.Now;
-		// The local time is formatted with a literal Z suffix; no conversion to UTC is made.
+		// The time is taken in UTC, as the literal Z suffix says.
+		System.DateTime temptime=System.DateTime.UtcNow;
 		string _creationtime=temptime.ToString("yyyy-MM-ddTHH:mm:ssZ");
 		
 		
@@ -534,9 +534,9 @@ public partial class CConvert2to4
 				double _z=_mp._E;
 				double _y=_mp._y;
 				double _x=_mp._x;
-				// The text node is ordered x, y, z with z taken from the elevation _E. ToString
-				// uses the current culture, so the decimal separator follows the machine settings.
-				_cmp._textnode = _x.ToString() +" "+ _y.ToString() +" "+ _z.ToString();
+				// The text node is ordered x, y, z with z taken from the elevation _E, with a dot
+				// as the decimal separator whatever the machine settings.
+				_cmp._textnode = _x.ToString(CultureInfo.InvariantCulture) +" "+ _y.ToString(CultureInfo.InvariantCulture) +" "+ _z.ToString(CultureInfo.InvariantCulture);
 				_cmp._x = _mp._x;
 				_cmp._y = _mp._y;
 				_cmp._z = _mp._E;
@@ -677,10 +677,10 @@ public partial class CConvert2to4
 			// before conversion.
 			if (match.Success && match.Value == val)
 			{
-				double val_db = System.Convert.ToDouble(val);
+				double val_db = System.Convert.ToDouble(val, CultureInfo.InvariantCulture);
 				double val_r = ToRound(val_db, rank);
 
-				return val_r.ToString();
+				return val_r.ToString(CultureInfo.InvariantCulture);
 			}
 		}
 		return val;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -228,14 +229,14 @@ public class TSFormControlData : TSBase
 
                                 mCp._name = mXML.getAttributeValue("name");
 
-                                mCp._x = Convert.ToDouble(mXML.getAttributeValue("x"));
-                                mCp._y = Convert.ToDouble(mXML.getAttributeValue("y"));
+                                mCp._x = Convert.ToDouble(mXML.getAttributeValue("x"), CultureInfo.InvariantCulture);
+                                mCp._y = Convert.ToDouble(mXML.getAttributeValue("y"), CultureInfo.InvariantCulture);
 
                                 // The presence flag is set before conversion. SaveXML writes E
                                 // only when this flag is true, so an absent E is not written back
                                 // as 0.
                                 mCp.__E = mXML.getExistValue("E");
-                                mCp._E = Convert.ToDouble(mXML.getAttributeValue("E"));
+                                mCp._E = Convert.ToDouble(mXML.getAttributeValue("E"), CultureInfo.InvariantCulture);
 
                                 mCp.__class = mXML.getExistValue("class");
                                 mCp._class = mXML.getAttributeValue("class");
@@ -250,12 +251,12 @@ public class TSFormControlData : TSBase
                                 mBn._name = mXML.getAttributeValue("name");
 
                                 mBn.__x = mXML.getExistValue("x");
-                                mBn._x = Convert.ToDouble(mXML.getAttributeValue("x"));
+                                mBn._x = Convert.ToDouble(mXML.getAttributeValue("x"), CultureInfo.InvariantCulture);
 
                                 mBn.__y = mXML.getExistValue("y");
-                                mBn._y = Convert.ToDouble(mXML.getAttributeValue("y"));
+                                mBn._y = Convert.ToDouble(mXML.getAttributeValue("y"), CultureInfo.InvariantCulture);
 
-                                mBn._E = Convert.ToDouble(mXML.getAttributeValue("E"));
+                                mBn._E = Convert.ToDouble(mXML.getAttributeValue("E"), CultureInfo.InvariantCulture);
 
                                 mBn.__class = mXML.getExistValue("class");
                                 mBn._class = mXML.getAttributeValue("class");
@@ -323,12 +324,12 @@ public class TSFormControlData : TSBase
                                                 // with a decimal point makes Convert.ToInt32 throw a
                                                 // FormatException.
                                                 mHor._StartStationNO = Convert.ToInt32(mXML.getAttributeValue("StartStationNO"));
-                                                mHor._StartAddDist = Convert.ToDouble(mXML.getAttributeValue("StartAddDist"));
-                                                mHor._CumulativeDist = Convert.ToDouble(mXML.getAttributeValue("CumulativeDist"));
+                                                mHor._StartAddDist = Convert.ToDouble(mXML.getAttributeValue("StartAddDist"), CultureInfo.InvariantCulture);
+                                                mHor._CumulativeDist = Convert.ToDouble(mXML.getAttributeValue("CumulativeDist"), CultureInfo.InvariantCulture);
 
                                                 mHor._EndStationNO = Convert.ToInt32(mXML.getAttributeValue("EndStationNO"));
-                                                mHor._EndAddDist = Convert.ToDouble(mXML.getAttributeValue("EndAddDist"));
-                                                mHor._Length = Convert.ToDouble(mXML.getAttributeValue("Length"));
+                                                mHor._EndAddDist = Convert.ToDouble(mXML.getAttributeValue("EndAddDist"), CultureInfo.InvariantCulture);
+                                                mHor._Length = Convert.ToDouble(mXML.getAttributeValue("Length"), CultureInfo.InvariantCulture);
 
                                                 mHor._Method = mXML.getAttributeValue("Method");
 
@@ -355,10 +356,10 @@ public class TSFormControlData : TSBase
 
                                                             if (mXML.Name() == "Interval")
                                                             {
-                                                                mStaEq._Interval_Main = Convert.ToDouble(mXML.getAttributeValue("Main"));
+                                                                mStaEq._Interval_Main = Convert.ToDouble(mXML.getAttributeValue("Main"), CultureInfo.InvariantCulture);
 
                                                                 mStaEq.__Interval_Sub = mXML.getExistValue("Sub");
-                                                                mStaEq._Interval_Sub = Convert.ToDouble(mXML.getAttributeValue("Sub"));
+                                                                mStaEq._Interval_Sub = Convert.ToDouble(mXML.getAttributeValue("Sub"), CultureInfo.InvariantCulture);
                                                             }
                                                             else if (mXML.Name() == "Brake")
                                                             {
@@ -368,12 +369,12 @@ public class TSFormControlData : TSBase
                                                                 mBrk._BeforeStationNO = Convert.ToInt32(mXML.getAttributeValue("BeforeStationNO"));
 
                                                                 mBrk.__BeforeAddDist = mXML.getExistValue("BeforeAddDist");
-                                                                mBrk._BeforeAddDist = Convert.ToDouble(mXML.getAttributeValue("BeforeAddDist"));
+                                                                mBrk._BeforeAddDist = Convert.ToDouble(mXML.getAttributeValue("BeforeAddDist"), CultureInfo.InvariantCulture);
 
-                                                                mBrk._CumulativeDist = Convert.ToDouble(mXML.getAttributeValue("CumulativeDist"));
+                                                                mBrk._CumulativeDist = Convert.ToDouble(mXML.getAttributeValue("CumulativeDist"), CultureInfo.InvariantCulture);
 
                                                                 mBrk._AfterStationNO = Convert.ToInt32(mXML.getAttributeValue("AfterStationNO"));
-                                                                mBrk._AfterAddDist = Convert.ToDouble(mXML.getAttributeValue("AfterAddDist"));
+                                                                mBrk._AfterAddDist = Convert.ToDouble(mXML.getAttributeValue("AfterAddDist"), CultureInfo.InvariantCulture);
                                                             }
                                                             mXML = mXML.Parent();
                                                         }
@@ -389,11 +390,11 @@ public class TSFormControlData : TSBase
                                                                 ElementPnt mEPnt = mHor.addElementPnt();
 
                                                                 mEPnt._Name = mXML.getAttributeValue("Name");
-                                                                mEPnt._x = Convert.ToDouble(mXML.getAttributeValue("x"));
-                                                                mEPnt._y = Convert.ToDouble(mXML.getAttributeValue("y"));
+                                                                mEPnt._x = Convert.ToDouble(mXML.getAttributeValue("x"), CultureInfo.InvariantCulture);
+                                                                mEPnt._y = Convert.ToDouble(mXML.getAttributeValue("y"), CultureInfo.InvariantCulture);
 
                                                                 mEPnt.__E = mXML.getExistValue("E");
-                                                                mEPnt._E = Convert.ToDouble(mXML.getAttributeValue("E"));
+                                                                mEPnt._E = Convert.ToDouble(mXML.getAttributeValue("E"), CultureInfo.InvariantCulture);
 
                                                                 mEPnt.__Note = mXML.getExistValue("Note");
                                                                 mEPnt._Note = mXML.getAttributeValue("Note");
@@ -412,11 +413,11 @@ public class TSFormControlData : TSBase
                                                                 PI mPI = mHor.addPI();
 
                                                                 mPI._Name = mXML.getAttributeValue("Name");
-                                                                mPI._x = Convert.ToDouble(mXML.getAttributeValue("x"));
-                                                                mPI._y = Convert.ToDouble(mXML.getAttributeValue("y"));
+                                                                mPI._x = Convert.ToDouble(mXML.getAttributeValue("x"), CultureInfo.InvariantCulture);
+                                                                mPI._y = Convert.ToDouble(mXML.getAttributeValue("y"), CultureInfo.InvariantCulture);
 
                                                                 mPI.__E = mXML.getExistValue("E");
-                                                                mPI._E = Convert.ToDouble(mXML.getAttributeValue("E"));
+                                                                mPI._E = Convert.ToDouble(mXML.getAttributeValue("E"), CultureInfo.InvariantCulture);
 
                                                                 mPI.__Note = mXML.getExistValue("Note");
                                                                 mPI._Note = mXML.getAttributeValue("Note");
@@ -435,16 +436,16 @@ public class TSFormControlData : TSBase
                                                                 IntermediatePnt mInPt = mHor.addIntermediatePnt();
 
                                                                 mInPt._Name = mXML.getAttributeValue("Name");
-                                                                mInPt._x = Convert.ToDouble(mXML.getAttributeValue("x"));
-                                                                mInPt._y = Convert.ToDouble(mXML.getAttributeValue("y"));
+                                                                mInPt._x = Convert.ToDouble(mXML.getAttributeValue("x"), CultureInfo.InvariantCulture);
+                                                                mInPt._y = Convert.ToDouble(mXML.getAttributeValue("y"), CultureInfo.InvariantCulture);
 
                                                                 mInPt.__E = mXML.getExistValue("E");
-                                                                mInPt._E = Convert.ToDouble(mXML.getAttributeValue("E"));
+                                                                mInPt._E = Convert.ToDouble(mXML.getAttributeValue("E"), CultureInfo.InvariantCulture);
 
                                                                 mInPt.__Note = mXML.getExistValue("Note");
                                                                 mInPt._Note = mXML.getAttributeValue("Note");
 
-                                                                mInPt._CumulativeDist = Convert.ToDouble(mXML.getAttributeValue("CumulativeDist"));
+                                                                mInPt._CumulativeDist = Convert.ToDouble(mXML.getAttributeValue("CumulativeDist"), CultureInfo.InvariantCulture);
 
                                                                 mInPt.__TangentDirectionAngle = mXML.getExistValue("TangentDirectionAngle");
                                                                 mInPt._TangentDirectionAngle = mXML.getAttributeValue("TangentDirectionAngle");
@@ -476,7 +477,7 @@ public class TSFormControlData : TSBase
                                                                 Line mLin = mGmElm.addLine();
 
                                                                 mLin._Name = mXML.getAttributeValue("Name");
-                                                                mLin._Length = Convert.ToDouble(mXML.getAttributeValue("Length"));
+                                                                mLin._Length = Convert.ToDouble(mXML.getAttributeValue("Length"), CultureInfo.InvariantCulture);
 
                                                                 // For these shapes, Name and Length carry presence
                                                                 // flags, so an absent value is not written back.
@@ -490,8 +491,8 @@ public class TSFormControlData : TSBase
 
                                                                 mCrv._Name = mXML.getAttributeValue("Name");
                                                                 mCrv._Direction = mXML.getAttributeValue("Direction");
-                                                                mCrv._Radius = Convert.ToDouble(mXML.getAttributeValue("Radius"));
-                                                                mCrv._Length = Convert.ToDouble(mXML.getAttributeValue("Length"));
+                                                                mCrv._Radius = Convert.ToDouble(mXML.getAttributeValue("Radius"), CultureInfo.InvariantCulture);
+                                                                mCrv._Length = Convert.ToDouble(mXML.getAttributeValue("Length"), CultureInfo.InvariantCulture);
 
                                                                 mCrv.__Name = mXML.getExistValue("Name");
                                                                 mCrv.__Length = mXML.getExistValue("Length");
@@ -502,10 +503,10 @@ public class TSFormControlData : TSBase
 
                                                                 mClt._Name = mXML.getAttributeValue("Name");
                                                                 mClt._Direction = mXML.getAttributeValue("Direction");
-                                                                mClt._StartRadius = Convert.ToDouble(mXML.getAttributeValue("StartRadius"));
-                                                                mClt._EndRadius = Convert.ToDouble(mXML.getAttributeValue("EndRadius"));
-                                                                mClt._A = Convert.ToDouble(mXML.getAttributeValue("A"));
-                                                                mClt._Length = Convert.ToDouble(mXML.getAttributeValue("Length"));
+                                                                mClt._StartRadius = Convert.ToDouble(mXML.getAttributeValue("StartRadius"), CultureInfo.InvariantCulture);
+                                                                mClt._EndRadius = Convert.ToDouble(mXML.getAttributeValue("EndRadius"), CultureInfo.InvariantCulture);
+                                                                mClt._A = Convert.ToDouble(mXML.getAttributeValue("A"), CultureInfo.InvariantCulture);
+                                                                mClt._Length = Convert.ToDouble(mXML.getAttributeValue("Length"), CultureInfo.InvariantCulture);
 
                                                                 mClt.__Name = mXML.getExistValue("Name");
                                                                 mClt.__Length = mXML.getExistValue("Length");
@@ -525,13 +526,13 @@ public class TSFormControlData : TSBase
                                                 mVer._RefHorizontalName = mXML.getAttributeValue("RefHorizontalName");
 
                                                 mVer._StartStationNO =Convert.ToInt32( mXML.getAttributeValue("StartStationNO"));
-                                                mVer._StartAddDist = Convert.ToDouble(mXML.getAttributeValue("StartAddDist"));
-                                                mVer._CumulativeDist=Convert.ToDouble (mXML.getAttributeValue("CumulativeDist"));
+                                                mVer._StartAddDist = Convert.ToDouble(mXML.getAttributeValue("StartAddDist"), CultureInfo.InvariantCulture);
+                                                mVer._CumulativeDist=Convert.ToDouble (mXML.getAttributeValue("CumulativeDist"), CultureInfo.InvariantCulture);
                                                 mVer._EndStationNO =Convert.ToInt32 (mXML.getAttributeValue("EndStationNO"));
-                                                mVer._EndAddDist = Convert.ToDouble(mXML.getAttributeValue("EndAddDist"));
+                                                mVer._EndAddDist = Convert.ToDouble(mXML.getAttributeValue("EndAddDist"), CultureInfo.InvariantCulture);
 
                                                 mVer.__Length = mXML.getExistValue("Length");
-                                                mVer._Length = Convert.ToDouble(mXML.getAttributeValue("Length"));
+                                                mVer._Length = Convert.ToDouble(mXML.getAttributeValue("Length"), CultureInfo.InvariantCulture);
 
                                                 mVer.__Note = mXML.getExistValue("Note");
                                                 mVer._Note = mXML.getAttributeValue("Note");
@@ -553,22 +554,21 @@ public class TSFormControlData : TSBase
                                                         if (mXML.Name() == "PVIPnt")
                                                         {
                                                             mPVI._StationNO = Convert.ToInt32( mXML.getAttributeValue("StationNO"));
-                                                            mPVI._AddDist =Convert.ToDouble ( mXML.getAttributeValue("AddDist"));
-                                                            mPVI._CumulativeDist =Convert.ToDouble( mXML.getAttributeValue("CumulativeDist"));
-                                                            mPVI._E =Convert.ToDouble (mXML.getAttributeValue("E"));
+                                                            mPVI._AddDist =Convert.ToDouble ( mXML.getAttributeValue("AddDist"), CultureInfo.InvariantCulture);
+                                                            mPVI._CumulativeDist =Convert.ToDouble( mXML.getAttributeValue("CumulativeDist"), CultureInfo.InvariantCulture);
+                                                            mPVI._E =Convert.ToDouble (mXML.getAttributeValue("E"), CultureInfo.InvariantCulture);
 
                                                             mPVI.__VCL = mXML.getExistValue("VCL");
-                                                            mPVI._VCL =Convert.ToDouble (mXML.getAttributeValue("VCL"));
+                                                            mPVI._VCL =Convert.ToDouble (mXML.getAttributeValue("VCL"), CultureInfo.InvariantCulture);
 
                                                             mPVI.__VCR = mXML.getExistValue("VCR");
-                                                            mPVI._VCR =Convert.ToDouble (mXML.getAttributeValue("VCR"));
+                                                            mPVI._VCR =Convert.ToDouble (mXML.getAttributeValue("VCR"), CultureInfo.InvariantCulture);
                                                         }
+                                                        // Back from the PVI's first child to the PVI.
+                                                        mXML = mXML.Parent();
                                                     }
-                                                    // Climbs two levels, from PVIPnt through PVI back to
-                                                    // Vertical. If a PVI child is not named PVI, this
-                                                    // still climbs twice, since the cursor never stepped
-                                                    // into its first child.
-                                                    mXML = mXML.Parent().Parent(); 
+                                                    // Back to Vertical, whatever the child's name.
+                                                    mXML = mXML.Parent();
                                                 }
                                             }
                                             mXML = mXML.Parent();
@@ -606,7 +606,7 @@ public class TSFormControlData : TSBase
 
                             if (mXML.Name() == "XSection")
                             {
-                                mXSect._cumulativeDist = Convert.ToDouble(mXML.getAttributeValue("cumulativeDist"));
+                                mXSect._cumulativeDist = Convert.ToDouble(mXML.getAttributeValue("cumulativeDist"), CultureInfo.InvariantCulture);
 
                                 mXSect.__xSectChg = mXML.getExistValue("xSectChg");
                                 string tBuf = mXML.getAttributeValue("xSectChg");
@@ -641,8 +641,8 @@ public class TSFormControlData : TSBase
 
                                             string[] result = mXML.Value.Split(' ');
 
-                                            mCpnt._Value1 = Convert.ToDouble( result[0]);
-                                            mCpnt._Value2 = Convert.ToDouble(result[1]);
+                                            mCpnt._Value1 = Convert.ToDouble( result[0], CultureInfo.InvariantCulture);
+                                            mCpnt._Value2 = Convert.ToDouble(result[1], CultureInfo.InvariantCulture);
 
                                             mCpnt._code = mXML.getAttributeValue("code");
                                             mCpnt._location = mXML.getAttributeValue("location");
@@ -724,9 +724,9 @@ public class TSFormControlData : TSBase
                                 // The text must contain at least three space-separated numbers,
                                 // read as x, y and E in that order.
                                 string[] mLoc = mXML.Value.Split(' ');
-                                mMP._x = Convert.ToDouble(mLoc[0]);
-                                mMP._y = Convert.ToDouble(mLoc[1]);
-                                mMP._E = Convert.ToDouble(mLoc[2]);
+                                mMP._x = Convert.ToDouble(mLoc[0], CultureInfo.InvariantCulture);
+                                mMP._y = Convert.ToDouble(mLoc[1], CultureInfo.InvariantCulture);
+                                mMP._E = Convert.ToDouble(mLoc[2], CultureInfo.InvariantCulture);
                                 mMP._pntName = mXML.getAttributeValue("pntName");
 
                                 mMP.__controlSect = mXML.getExistValue("controlSect");
@@ -734,10 +734,10 @@ public class TSFormControlData : TSBase
                                 // Here controlSect is numeric, unlike the boolean attribute of the
                                 // same name on XSection.
                                 if (getBuf != null)
-                                    mMP._controlSect = Convert.ToDouble(getBuf);
+                                    mMP._controlSect = Convert.ToDouble(getBuf, CultureInfo.InvariantCulture);
                                 mMP._targetPnt = mXML.getAttributeValue("targetPnt");
-                                mMP._cumulativeDist = Convert.ToDouble(mXML.getAttributeValue("cumulativeDist"));
-                                mMP._cLOffset = Convert.ToDouble(mXML.getAttributeValue("cLOffset"));
+                                mMP._cumulativeDist = Convert.ToDouble(mXML.getAttributeValue("cumulativeDist"), CultureInfo.InvariantCulture);
+                                mMP._cLOffset = Convert.ToDouble(mXML.getAttributeValue("cLOffset"), CultureInfo.InvariantCulture);
 
                                 mMP.__timeStamp = mXML.getExistValue("timeStamp");
                                 mMP._timeStamp = mXML.getAttributeValue("timeStamp");
@@ -758,8 +758,8 @@ public class TSFormControlData : TSBase
 
     /// <summary>
     /// Builds a fresh document and writes it to path. The sections are written in the order CRSs,
-    /// ControlPoints, RoadGm, XSections and MeasurePnts. Numbers use ToString() with the current
-    /// culture, so a decimal comma can appear under some locales.
+    /// ControlPoints, RoadGm, XSections and MeasurePnts. Decimal numbers are written with a dot,
+    /// as ReadXML reads them, whatever the machine's culture.
     /// </summary>
     public bool SaveXML(string path)
     {
@@ -825,13 +825,13 @@ public class TSFormControlData : TSBase
             mXML3 = mXML2.AddItem("ControlPoint");
 
             mXML3.Attribute.Add("name", mCp._name);
-            mXML3.Attribute.Add("x", mCp._x.ToString());
-            mXML3.Attribute.Add("y", mCp._y.ToString());
+            mXML3.Attribute.Add("x", mCp._x.ToString(CultureInfo.InvariantCulture));
+            mXML3.Attribute.Add("y", mCp._y.ToString(CultureInfo.InvariantCulture));
 
             if (mCp.__E)
             {
                 double col = mCp._E;
-                mXML3.Attribute.Add("E", col.ToString());
+                mXML3.Attribute.Add("E", col.ToString(CultureInfo.InvariantCulture));
             }
             if (mCp.__class)
                 mXML3.Attribute.Add("class", mCp._class);
@@ -848,11 +848,11 @@ public class TSFormControlData : TSBase
             mXML3.Attribute.Add("name", mBn._name);
 
             if (mBn.__x)
-                mXML3.Attribute.Add("x", mBn._x.ToString());
+                mXML3.Attribute.Add("x", mBn._x.ToString(CultureInfo.InvariantCulture));
             if (mBn.__y)
-                mXML3.Attribute.Add("y", mBn._y.ToString());
+                mXML3.Attribute.Add("y", mBn._y.ToString(CultureInfo.InvariantCulture));
 
-            mXML3.Attribute.Add("E", mBn._E.ToString());
+            mXML3.Attribute.Add("E", mBn._E.ToString(CultureInfo.InvariantCulture));
 
             if (mBn.__class)
                 mXML3.Attribute.Add("class", mBn._class);
@@ -891,12 +891,12 @@ public class TSFormControlData : TSBase
                 mXML4 = mXML3.AddItem("rgm:Horizontal");
                 mXML4.Attribute.Add("Name", mAlg._Horizontal._Name);
                 mXML4.Attribute.Add("StartStationNO", mAlg._Horizontal._StartStationNO.ToString());
-                mXML4.Attribute.Add("StartAddDist", mAlg._Horizontal._StartAddDist.ToString());
-                mXML4.Attribute.Add("CumulativeDist", mAlg._Horizontal._CumulativeDist.ToString());
+                mXML4.Attribute.Add("StartAddDist", mAlg._Horizontal._StartAddDist.ToString(CultureInfo.InvariantCulture));
+                mXML4.Attribute.Add("CumulativeDist", mAlg._Horizontal._CumulativeDist.ToString(CultureInfo.InvariantCulture));
 
                 mXML4.Attribute.Add("EndStationNO", mAlg._Horizontal._EndStationNO.ToString());
-                mXML4.Attribute.Add("EndAddDist", mAlg._Horizontal._EndAddDist.ToString());
-                mXML4.Attribute.Add("Length", mAlg._Horizontal._Length.ToString());
+                mXML4.Attribute.Add("EndAddDist", mAlg._Horizontal._EndAddDist.ToString(CultureInfo.InvariantCulture));
+                mXML4.Attribute.Add("Length", mAlg._Horizontal._Length.ToString(CultureInfo.InvariantCulture));
 
                 mXML4.Attribute.Add("Method", mAlg._Horizontal._Method);
 
@@ -909,9 +909,9 @@ public class TSFormControlData : TSBase
                 mXML4 = mXML4.AddItem("rgm:StationEquation");
 
                 mXML4 = mXML4.AddItem("rgm:Interval");
-                mXML4.Attribute.Add("Main", mAlg._Horizontal._StationEquation._Interval_Main.ToString());
+                mXML4.Attribute.Add("Main", mAlg._Horizontal._StationEquation._Interval_Main.ToString(CultureInfo.InvariantCulture));
                 if (mAlg._Horizontal._StationEquation.__Interval_Sub)
-                    mXML4.Attribute.Add("Sub", mAlg._Horizontal._StationEquation._Interval_Sub.ToString());
+                    mXML4.Attribute.Add("Sub", mAlg._Horizontal._StationEquation._Interval_Sub.ToString(CultureInfo.InvariantCulture));
                 mXML4 = mXML4.Parent();
 
                 for (int r = 0; r < mAlg._Horizontal._StationEquation._Brake.Count; r++)
@@ -922,12 +922,12 @@ public class TSFormControlData : TSBase
                     if (mBrk.__BeforeStationNO)
                         mXML4.Attribute.Add("BeforeStationNO", mBrk._BeforeStationNO.ToString());
                     if (mBrk.__BeforeAddDist)
-                        mXML4.Attribute.Add("BeforeAddDist", mBrk._BeforeAddDist.ToString());
+                        mXML4.Attribute.Add("BeforeAddDist", mBrk._BeforeAddDist.ToString(CultureInfo.InvariantCulture));
 
-                    mXML4.Attribute.Add("CumulativeDist", mBrk._CumulativeDist.ToString());
+                    mXML4.Attribute.Add("CumulativeDist", mBrk._CumulativeDist.ToString(CultureInfo.InvariantCulture));
 
                     mXML4.Attribute.Add("AfterStationNO", mBrk._AfterStationNO.ToString());
-                    mXML4.Attribute.Add("AfterAddDist", mBrk._AfterAddDist.ToString());
+                    mXML4.Attribute.Add("AfterAddDist", mBrk._AfterAddDist.ToString(CultureInfo.InvariantCulture));
                     mXML4 = mXML4.Parent();
                 }
                 // Leaves StationEquation and returns to Horizontal.
@@ -941,11 +941,11 @@ public class TSFormControlData : TSBase
                     mXML4 = mXML4.AddItem("rgm:ElementPnt");
 
                     mXML4.Attribute.Add("Name", mEPnt._Name);
-                    mXML4.Attribute.Add("x", mEPnt._x.ToString());
-                    mXML4.Attribute.Add("y", mEPnt._y.ToString());
+                    mXML4.Attribute.Add("x", mEPnt._x.ToString(CultureInfo.InvariantCulture));
+                    mXML4.Attribute.Add("y", mEPnt._y.ToString(CultureInfo.InvariantCulture));
 
                     if (mEPnt.__E)
-                        mXML4.Attribute.Add("E", mEPnt._E.ToString());
+                        mXML4.Attribute.Add("E", mEPnt._E.ToString(CultureInfo.InvariantCulture));
 
                     if (mEPnt.__Note)
                         mXML4.Attribute.Add("Note", mEPnt._Note);
@@ -962,11 +962,11 @@ public class TSFormControlData : TSBase
 
                     mXML4 = mXML4.AddItem("rgm:PI");
                     mXML4.Attribute.Add("Name", mPI._Name);
-                    mXML4.Attribute.Add("x", mPI._x.ToString());
-                    mXML4.Attribute.Add("y", mPI._y.ToString());
+                    mXML4.Attribute.Add("x", mPI._x.ToString(CultureInfo.InvariantCulture));
+                    mXML4.Attribute.Add("y", mPI._y.ToString(CultureInfo.InvariantCulture));
 
                     if (mPI.__E)
-                        mXML4.Attribute.Add("E", mPI._E.ToString());
+                        mXML4.Attribute.Add("E", mPI._E.ToString(CultureInfo.InvariantCulture));
                     if (mPI.__Note)
                         mXML4.Attribute.Add("Note", mPI._Note);
 
@@ -981,15 +981,15 @@ public class TSFormControlData : TSBase
 
                     mXML4 = mXML4.AddItem("rgm:IntermediatePnt");
                     mXML4.Attribute.Add("Name", mInPnt._Name);
-                    mXML4.Attribute.Add("x", mInPnt._x.ToString());
-                    mXML4.Attribute.Add("y", mInPnt._y.ToString());
+                    mXML4.Attribute.Add("x", mInPnt._x.ToString(CultureInfo.InvariantCulture));
+                    mXML4.Attribute.Add("y", mInPnt._y.ToString(CultureInfo.InvariantCulture));
 
                     if (mInPnt.__E)
-                        mXML4.Attribute.Add("E", mInPnt._E.ToString());
+                        mXML4.Attribute.Add("E", mInPnt._E.ToString(CultureInfo.InvariantCulture));
 
                     if (mInPnt.__Note)
                         mXML4.Attribute.Add("Note", mInPnt._Note);
-                    mXML4.Attribute.Add("CumulativeDist", mInPnt._CumulativeDist.ToString());
+                    mXML4.Attribute.Add("CumulativeDist", mInPnt._CumulativeDist.ToString(CultureInfo.InvariantCulture));
 
                     if (mInPnt.__TangentDirectionAngle)
                         mXML4.Attribute.Add("TangentDirectionAngle", mInPnt._TangentDirectionAngle);
@@ -1023,7 +1023,7 @@ public class TSFormControlData : TSBase
                             if (lin.__Name)
                                 mXML4.Attribute.Add("Name", lin._Name);
                             if (lin.__Length)
-                                mXML4.Attribute.Add("Length", lin._Length.ToString());
+                                mXML4.Attribute.Add("Length", lin._Length.ToString(CultureInfo.InvariantCulture));
                         }
                         else if (mb._type == "Curve")
                         {
@@ -1032,9 +1032,9 @@ public class TSFormControlData : TSBase
                             if (cur.__Name)
                                 mXML4.Attribute.Add("Name", cur._Name);
                             mXML4.Attribute.Add("Direction", cur._Direction);
-                            mXML4.Attribute.Add("Radius", cur._Radius.ToString());
+                            mXML4.Attribute.Add("Radius", cur._Radius.ToString(CultureInfo.InvariantCulture));
                             if (cur.__Length)
-                                mXML4.Attribute.Add("Length", cur._Length.ToString());
+                                mXML4.Attribute.Add("Length", cur._Length.ToString(CultureInfo.InvariantCulture));
                         }
                         else if (mb._type == "Clothoid")
                         {
@@ -1043,11 +1043,11 @@ public class TSFormControlData : TSBase
                             if (clt.__Name)
                                 mXML4.Attribute.Add("Name", clt._Name);
                             mXML4.Attribute.Add("Direction", clt._Direction);
-                            mXML4.Attribute.Add("StartRadius", clt._StartRadius.ToString());
-                            mXML4.Attribute.Add("EndRadius", clt._EndRadius.ToString());
-                            mXML4.Attribute.Add("A", clt._A.ToString());
+                            mXML4.Attribute.Add("StartRadius", clt._StartRadius.ToString(CultureInfo.InvariantCulture));
+                            mXML4.Attribute.Add("EndRadius", clt._EndRadius.ToString(CultureInfo.InvariantCulture));
+                            mXML4.Attribute.Add("A", clt._A.ToString(CultureInfo.InvariantCulture));
                             if (clt.__Length)
-                                mXML4.Attribute.Add("Length", clt._Length.ToString());
+                                mXML4.Attribute.Add("Length", clt._Length.ToString(CultureInfo.InvariantCulture));
                         }
                         // Each shape element is closed here, returning to its GmElement.
                         mXML4 = mXML4.Parent();
@@ -1067,13 +1067,13 @@ public class TSFormControlData : TSBase
                     mXML4.Attribute.Add("Name", mVer._Name);
                     mXML4.Attribute.Add("RefHorizontalName", mVer._RefHorizontalName);
                     mXML4.Attribute.Add("StartStationNO", mVer._StartStationNO.ToString());
-                    mXML4.Attribute.Add("StartAddDist", mVer._StartAddDist.ToString());
-                    mXML4.Attribute.Add("CumulativeDist", mVer._CumulativeDist.ToString());
+                    mXML4.Attribute.Add("StartAddDist", mVer._StartAddDist.ToString(CultureInfo.InvariantCulture));
+                    mXML4.Attribute.Add("CumulativeDist", mVer._CumulativeDist.ToString(CultureInfo.InvariantCulture));
                     mXML4.Attribute.Add("EndStationNO", mVer._EndStationNO.ToString());
-                    mXML4.Attribute.Add("EndAddDist", mVer._EndAddDist.ToString());
+                    mXML4.Attribute.Add("EndAddDist", mVer._EndAddDist.ToString(CultureInfo.InvariantCulture));
 
                     if (mVer.__Length)
-                        mXML4.Attribute.Add("Length", mVer._Length.ToString());
+                        mXML4.Attribute.Add("Length", mVer._Length.ToString(CultureInfo.InvariantCulture));
                     if (mVer.__Note)
                         mXML4.Attribute.Add("Note", mVer._Note);
 
@@ -1090,14 +1090,14 @@ public class TSFormControlData : TSBase
 
                         //PVIPnt
                         mXML4.Attribute.Add("StationNO", mPVi._StationNO.ToString());
-                        mXML4.Attribute.Add("AddDist", mPVi._AddDist.ToString());
-                        mXML4.Attribute.Add("CumulativeDist", mPVi._CumulativeDist.ToString());
-                        mXML4.Attribute.Add("E", mPVi._E.ToString());
+                        mXML4.Attribute.Add("AddDist", mPVi._AddDist.ToString(CultureInfo.InvariantCulture));
+                        mXML4.Attribute.Add("CumulativeDist", mPVi._CumulativeDist.ToString(CultureInfo.InvariantCulture));
+                        mXML4.Attribute.Add("E", mPVi._E.ToString(CultureInfo.InvariantCulture));
 
                         if (mPVi.__VCL)
-                            mXML4.Attribute.Add("VCL", mPVi._VCL.ToString());
+                            mXML4.Attribute.Add("VCL", mPVi._VCL.ToString(CultureInfo.InvariantCulture));
                         if (mPVi.__VCR)
-                            mXML4.Attribute.Add("VCR", mPVi._VCR.ToString());
+                            mXML4.Attribute.Add("VCR", mPVi._VCR.ToString(CultureInfo.InvariantCulture));
 
                         mXML4 = mXML4.Parent().Parent();
                     }
@@ -1147,7 +1147,7 @@ public class TSFormControlData : TSBase
             // each pass returns to this XSection.
             mXML3 = mXML2.AddItem("XSection");
 
-            mXML3.Attribute.Add("cumulativeDist", mXSect._cumulativeDist.ToString());
+            mXML3.Attribute.Add("cumulativeDist", mXSect._cumulativeDist.ToString(CultureInfo.InvariantCulture));
 
             if (mXSect.__xSectChg)
                 mXML3.Attribute.Add("xSectChg", mXSect._xSectChg.ToString());
@@ -1168,7 +1168,7 @@ public class TSFormControlData : TSBase
 
                     mXML4 = mXML3.AddItem("ComposedPnt");
                     // The two values are joined by one space, matching the split on read.
-                    mXML4.Value = mCp._Value1.ToString() + " " + mCp._Value2.ToString();
+                    mXML4.Value = mCp._Value1.ToString(CultureInfo.InvariantCulture) + " " + mCp._Value2.ToString(CultureInfo.InvariantCulture);
 
                     mXML4.Attribute.Add("code", mCp._code);
                     mXML4.Attribute.Add("location", mCp._location);
@@ -1240,16 +1240,16 @@ public class TSFormControlData : TSBase
                 mXML3 = mXML3.AddItem("MeasurePnt");
 
                 // The three numbers are written x, y, E, the order in which they are read.
-                mXML3.Value = mMP._x.ToString() + " " + mMP._y.ToString() + " " + mMP._E.ToString();
+                mXML3.Value = mMP._x.ToString(CultureInfo.InvariantCulture) + " " + mMP._y.ToString(CultureInfo.InvariantCulture) + " " + mMP._E.ToString(CultureInfo.InvariantCulture);
 
                 mXML3.Attribute.Add("pntName", mMP._pntName);
 
                 if (mMP.__controlSect)
-                    mXML3.Attribute.Add("controlSect", mMP._controlSect.ToString());
+                    mXML3.Attribute.Add("controlSect", mMP._controlSect.ToString(CultureInfo.InvariantCulture));
 
                 mXML3.Attribute.Add("targetPnt", mMP._targetPnt);
-                mXML3.Attribute.Add("cumulativeDist", mMP._cumulativeDist.ToString());
-                mXML3.Attribute.Add("cLOffset", mMP._cLOffset.ToString());
+                mXML3.Attribute.Add("cumulativeDist", mMP._cumulativeDist.ToString(CultureInfo.InvariantCulture));
+                mXML3.Attribute.Add("cLOffset", mMP._cLOffset.ToString(CultureInfo.InvariantCulture));
                 if (mMP.__timeStamp)
                     mXML3.Attribute.Add("timeStamp", mMP._timeStamp);
                 if (mMP.__desc)

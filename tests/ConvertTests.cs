@@ -5,22 +5,35 @@ using Xunit;
 
 public class ConvertTests
 {
-	// Converts the example's sample as the example program does, with the n-th build form given
-	// formTypes[n], and loads the written version 4 file.
-	static XmlDocument ConvertSample(string type, params int[] formTypes)
+	// Converts the model as the example program does, with the n-th build form given formTypes[n].
+	static TotalStation4.CTSFormControlData Convert(TSFormControlData d, string type, params int[] formTypes)
 	{
-		TSFormControlData d = ReadWriteTests.Read(ReadWriteTests.DataPath("sample-ver2.xml"));
 		Dictionary<string, string> phases = new Dictionary<string, string>();
 		phases["AL1"] = "施工中";
 		Dictionary<BuildForm, int> forms = new Dictionary<BuildForm, int>();
 		foreach (XSection xs in d._XSections)
 			foreach (BuildForm bf in xs._BuildForms)
 				forms[bf] = formTypes[forms.Count];
+		return new CConvert2to4(d, type, "工事A", "会社B", "", phases, forms).Convert();
+	}
 
+	static TSFormControlData Sample()
+	{
+		return ReadWriteTests.Read(ReadWriteTests.DataPath("sample-ver2.xml"));
+	}
+
+	// Converts the example's sample and loads the written version 4 file.
+	static XmlDocument ConvertSample(string type, params int[] formTypes)
+	{
+		return Save(Convert(Sample(), type, formTypes));
+	}
+
+	static XmlDocument Save(TotalStation4.CTSFormControlData to)
+	{
 		string path = Path.GetTempFileName();
 		try
 		{
-			Assert.True(new CConvert2to4(d, type, "工事A", "会社B", "", phases, forms).Convert().SaveXML(path));
+			Assert.True(to.SaveXML(path));
 			XmlDocument doc = new XmlDocument();
 			doc.Load(path);
 			return doc;
@@ -60,6 +73,50 @@ public class ConvertTests
 	}
 
 	[Fact]
+	public void Convert_UnderACommaCulture_ReadsAndWritesDotDecimals()
+	{
+		XmlDocument doc = null;
+		ReadWriteTests.WithCulture("de-DE", () => doc = ConvertSample("道路土工", 1, 2, 3));
+		Assert.Equal(new[] { "20.010000 -3.510000 10.3300", "30.000000 0.000000 10.6000" }, Values(doc, "//tsf:MeasurePnt/text()"));
+		Assert.Equal(new[] { "20.0000", "10.0000" }, Values(doc, "//rgm:Interval/@*"));
+	}
+
+	[Fact]
+	public void Convert_WithNoCrossSections_WritesTheRest()
+	{
+		TSFormControlData d = Sample();
+		d._XSections.Clear();
+		d._refList.Clear();
+		XmlDocument doc = Save(Convert(d, "道路土工"));
+		Assert.Equal(new[] { "AL1" }, Values(doc, "//rgm:Alignment/@Name"));
+		Assert.Empty(Values(doc, "//tsf:XSection/@cumulativeDist"));
+	}
+
+	[Fact]
+	public void SaveXML_LeavesOutUnsetValues()
+	{
+		TotalStation4.CTSFormControlData to = Convert(Sample(), "道路土工", 1, 2, 3);
+		to._FileInfoList[0]._createDate = null;
+		to._CRSs._CRSList[0]._CRSName = null;
+		to._CRSs._CRSList[0]._VerticalDatum._StdName = null;
+		TotalStation4.CAlignment al = to._RoadGmList[0]._Alignments._AlignmentList[0];
+		al._Horizontal._StationEquation._Interval = null;
+		al._VerticalList[0]._PVIList[0]._PVIType = null;
+		al._VerticalList[0]._PVIList[1]._PVIPnt = null;
+		to._XSectionsList[0]._XSectionList[0]._BuildFormList[0]._xSectType = null;
+
+		XmlDocument doc = Save(to);
+		Assert.Equal(new[] { "0" }, Values(doc, "//rgm:CRS/rgm:VerticalDatum/@*"));
+		Assert.Equal(new[] { "100.0000" }, Values(doc, "//rgm:StationEquation/rgm:Brake/@CumulativeDist"));
+		Assert.Equal(new[] { "PVI", "EVC" }, Values(doc, "//rgm:PVI/@PVIType"));
+		Assert.Equal(new[] { "0.0000", "297.0796" }, Values(doc, "//rgm:PVIPnt/@CumulativeDist"));
+		Assert.Equal(new[] { "掘削工", "その他" }, Values(doc, "//tsf:BuildForm/@xSectType"));
+
+		al._Horizontal = null;
+		Assert.Equal(new[] { "V1" }, Values(Save(to), "//rgm:Alignment[@Name='AL1']/rgm:Vertical/@Name"));
+	}
+
+	[Fact]
 	public void Convert_NamesFillByTheStructureType()
 	{
 		Assert.Equal(new[] { "盛土工", "掘削工", "その他" }, Values(ConvertSample("河川土工", 1, 2, 3), "//tsf:BuildForm/@xSectType"));
@@ -83,5 +140,13 @@ public class ConvertTests
 	public void ToRound_RoundsPlainDecimalsHalfAwayFromZero(string val, int rank, string expected)
 	{
 		Assert.Equal(expected, new CConvert2to4(null, "", "", "", "", null, null).ToRound(val, rank));
+	}
+
+	[Fact]
+	public void ToRound_UnderACommaCulture_KeepsTheDot()
+	{
+		string r = null;
+		ReadWriteTests.WithCulture("de-DE", () => r = new CConvert2to4(null, "", "", "", "", null, null).ToRound("2.345", 2));
+		Assert.Equal("2.35", r);
 	}
 }

@@ -1,5 +1,7 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 public class ReadWriteTests
@@ -14,6 +16,20 @@ public class ReadWriteTests
 		TSFormControlData d = new TSFormControlData();
 		Assert.True(d.ReadXML(path));
 		return d;
+	}
+
+	public static void WithCulture(string name, Action action)
+	{
+		CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+		Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+		try
+		{
+			action();
+		}
+		finally
+		{
+			Thread.CurrentThread.CurrentCulture = culture;
+		}
 	}
 
 	static TSFormControlData RoundTrip(TSFormControlData d)
@@ -55,6 +71,23 @@ public class ReadWriteTests
 	}
 
 	[Fact]
+	public void ReadXML_StepsOverAnotherChildOfVertical()
+	{
+		string path = Path.GetTempFileName();
+		try
+		{
+			File.WriteAllText(path, File.ReadAllText(DataPath("ver2.xml")).Replace("<rgm:PVI PVIType=\"BVC\">", "<rgm:Note/><rgm:PVI PVIType=\"BVC\">"));
+			Alignment al = Read(path).getAlignment("AL1");
+			Assert.Equal(3, al.getVertical("V1")._PVIs.Count);
+			Assert.NotNull(al.getVertical("V2"));
+		}
+		finally
+		{
+			File.Delete(path);
+		}
+	}
+
+	[Fact]
 	public void MissingFile_GivesFalseAndNull()
 	{
 		string path = DataPath("no-such-file.xml");
@@ -66,6 +99,32 @@ public class ReadWriteTests
 	public void SaveXML_WritesAFileThatReadsBackToTheSameValues()
 	{
 		AssertModelValues(RoundTrip(Read(DataPath("ver2.xml"))));
+	}
+
+	[Fact]
+	public void SaveXML_EscapesMarkupInValues()
+	{
+		TSFormControlData d = Read(DataPath("ver2.xml"));
+		CRS crs = (CRS)d._CRSs[0];
+		crs._GeodeticDatum = "A&B <C>";
+		crs._VerticalDatum_StdName = "T\"P\" & <x>";
+		crs = (CRS)RoundTrip(d)._CRSs[0];
+		Assert.Equal(new[] { "A&B <C>", "T\"P\" & <x>" }, new[] { crs._GeodeticDatum, crs._VerticalDatum_StdName });
+	}
+
+	[Fact]
+	public void ReadAndSave_UseADot_UnderACommaCulture()
+	{
+		string path = Path.GetTempFileName();
+		try
+		{
+			WithCulture("de-DE", () => Assert.True(Read(DataPath("ver2.xml")).SaveXML(path)));
+			AssertModelValues(Read(path));
+		}
+		finally
+		{
+			File.Delete(path);
+		}
 	}
 
 	[Fact]

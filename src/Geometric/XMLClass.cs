@@ -193,7 +193,7 @@ namespace Geometric{
 			//X軸角度(定義)
 			double aa = CommonFunc.Atan(dy/dx);
 			m_a = aa;
-			if(m_dx<0 && m_dy>0) {
+			if(m_dx<0 && m_dy>=0) {
 				m_a = aa+180;
 			} else if(m_dx<0 && m_dy<0) {
 				m_a = aa-180;
@@ -693,21 +693,22 @@ public class Vertical:TSBase
 	private bool _Sort;
 
 	public void Sort(){
-		// Only builds a dictionary keyed by cumulative distance and leaves _PVIs in its own order;
-		// two PVIs at the same distance throw ArgumentException on the first call.
+		// Puts _PVIs in order of cumulative distance through a dictionary keyed by it; two PVIs at
+		// the same distance throw ArgumentException on the first call.
 		if(!(this._Sort)){
-			Dictionary<double,PVI> _PVI = new Dictionary<double,PVI>();
+			SortedDictionary<double,PVI> _PVI = new SortedDictionary<double,PVI>();
 			for(int i = 0;i<this._PVIs.Count;i++) {
 				PVI _P = (PVI)this._PVIs[i];
 				_PVI.Add(_P._CumulativeDist,_P);
 			}
+			this._PVIs = new ArrayList(_PVI.Values);
 			this._Sort = true;
 		}
 	}
 	
 	/// <summary>
-	/// Interpolates elevation linearly between consecutive PVIs in list order, ignoring vertical
-	/// curve data; e.g. PVIs at 0 m/10.0 and 100 m/12.0 give 11.0 at 50 m.
+	/// Interpolates elevation linearly between consecutive PVIs in order of distance, ignoring
+	/// vertical curve data; e.g. PVIs at 0 m/10.0 and 100 m/12.0 give 11.0 at 50 m.
 	/// </summary>
 	public double getCumulativeE(double dist){
 		this.Sort();

@@ -311,7 +311,7 @@ namespace Lxml
 			crsNameField6 +
 			endKey4 +
 			"    <xsd:keyref name=\"RefCRS\" refer=\"rgm:CRS\">\r\n" +
-			"      <xsd:selector xpath=\"RoadGeometry/Alignments/Alignment\"/>\r\n" +
+			"      <xsd:selector xpath=\"RoadGm/Alignments/Alignment\"/>\r\n" +
 			"      <xsd:field xpath=\"@RefCRS\"/>\r\n" +
 			endKeyref4 +
 			endElement2 +
@@ -938,7 +938,7 @@ namespace Lxml
 			"                    <xsd:documentation>縦断線形に対応する平面線形の存在チェック</xsd:documentation>\r\n" +
 			endAnnotation18 +
 			verticalSelector18 +
-			"                  <xsd:field xpath=\"@RefHorizontalAlignment\"/>\r\n" +
+			"                  <xsd:field xpath=\"@RefHorizontalName\"/>\r\n" +
 			"                </xsd:keyref>\r\n" +
 			endElement14 +
 			endSequence12 +
@@ -1058,7 +1058,7 @@ namespace Lxml
 			endAttribute6 +
 			endComplexType4 +
 			"    <xsd:key name=\"GmPnt\">\r\n" +
-			"      <xsd:selector xpath=\"GmPntGrp/GmPnts/GmPnt\"/>\r\n" +
+			"      <xsd:selector xpath=\"GmPntsGrp/GmPnts/GmPnt\"/>\r\n" +
 			nameField6 +
 			endKey4 +
 			"    <xsd:keyref name=\"RefIPnt\" refer=\"rgm:GmPnt\">\r\n" +
@@ -1642,7 +1642,7 @@ namespace Lxml
 				"         <xs:field xpath=\"@code\"/>\r\n" +
 				"      </xs:key>\r\n" +
 				"      <xs:unique name=\"FormCtrtargetCode\">\r\n" +
-				"         <xs:selector xpath=\"FormCtrTarget\"/>\r\n" +
+				"         <xs:selector xpath=\"FormCtrlTarget\"/>\r\n" +
 				"         <xs:field xpath=\".\"/>\r\n" +
 				endUnique6 +
 				endElement3 +

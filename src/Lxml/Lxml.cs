@@ -81,10 +81,10 @@ namespace Lxml
 
         public String getPeir(int index)
         {
-            // An index at or past the count returns null.
+            // An index at or past the count returns null. The value is written with XML escapes.
             if (this.mCount > index)
             {
-                return mName[index] + "=\"" + mValue[index] + "\"";
+                return mName[index] + "=\"" + System.Security.SecurityElement.Escape(mValue[index]) + "\"";
             }
 
             return null;
@@ -111,7 +111,7 @@ namespace Lxml
                     // Names are compared with case, and the first match wins when a name repeats.
                     if (this.mName[c] == key)
                     {
-                        return this.mValue[c].ToString();
+                        return this.mValue[c];
                     }
                     c++;
                 } while (c < this.mName.Count);
@@ -254,12 +254,12 @@ namespace Lxml
             if (this.Value != null && this.Value != "" && this.mItems.Count == 0)
             {
                 String str = this.mName;
-                // A value with no children is written on one line. A space always follows the
-                // name, even when there are no attributes.
+                // A value with no children is written on one line, with XML escapes. A space always
+                // follows the name, even when there are no attributes.
                 String res1 = indent + "<" + mNameSpace + str + " " + attr + ">";
                 String str2 = this.mName;
                 String res2 = "</" + mNameSpace + str2 + ">";
-                WriteLine(path, res1 + this.Value + res2, enc);
+                WriteLine(path, res1 + System.Security.SecurityElement.Escape(this.Value) + res2, enc);
             }
             // 子アイテムが指定されている
             else if (this.Value != null && this.Value != "" && mItems.Count > 0 ||
@@ -272,7 +272,7 @@ namespace Lxml
                 // deeper, before the children.
                 if (this.Value != null && this.Value != "")
                 {
-                    WriteLine(path, indent + "  " + this.Value, enc);
+                    WriteLine(path, indent + "  " + System.Security.SecurityElement.Escape(this.Value), enc);
                 }
 
                 foreach (XML item in this.mItems)
@@ -380,75 +380,81 @@ namespace Lxml
                 System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(path); //ファイルを読み込む
                 XML aaa = this;
 
-                while (reader.Read())
+                try
                 {
-                    if ( reader.NodeType==System.Xml.XmlNodeType.XmlDeclaration
-                       )
+                    while (reader.Read())
                     {
-                        // The declaration is stored on the root itself. Its name and attributes,
-                        // such as version and encoding, go onto this object and not onto a child.
-                        aaa.Name(reader.Name);
-                        aaa.Row    = reader.LineNumber;
-                        if (reader.MoveToFirstAttribute() == true)
+                        if ( reader.NodeType==System.Xml.XmlNodeType.XmlDeclaration
+                           )
                         {
-                            do
+                            // The declaration is stored on the root itself. Its name and attributes,
+                            // such as version and encoding, go onto this object and not onto a child.
+                            aaa.Name(reader.Name);
+                            aaa.Row    = reader.LineNumber;
+                            if (reader.MoveToFirstAttribute() == true)
                             {
-                                aaa.Attribute.Add(reader.Name,
-                                                  reader.Value);
+                                do
+                                {
+                                    aaa.Attribute.Add(reader.Name,
+                                                      reader.Value);
 
+                                }
+                                while (reader.MoveToNextAttribute());
                             }
-                            while (reader.MoveToNextAttribute());
                         }
-                    }
-                    /* 要素の場合 */
-                    else if (reader.NodeType == System.Xml.XmlNodeType.Element)
-                    {
-                        // The cursor moves down to the new child. Each EndElement later moves it
-                        // back up one level.
-                        aaa      = aaa.AddItem(reader.Name);
-                        aaa.Row  = reader.LineNumber;
-
-                        //空要素はEndElementが来ないので、ここで親に戻る
-                        Boolean Empty=reader.IsEmptyElement;
-                        // IsEmptyElement was read before this step. Once the reader moves onto an
-                        // attribute, that property no longer describes the element.
-                        if (reader.MoveToFirstAttribute() == true)
+                        /* 要素の場合 */
+                        else if (reader.NodeType == System.Xml.XmlNodeType.Element)
                         {
-                            do
+                            // The cursor moves down to the new child. Each EndElement later moves it
+                            // back up one level.
+                            aaa      = aaa.AddItem(reader.Name);
+                            aaa.Row  = reader.LineNumber;
+
+                            //空要素はEndElementが来ないので、ここで親に戻る
+                            Boolean Empty=reader.IsEmptyElement;
+                            // IsEmptyElement was read before this step. Once the reader moves onto an
+                            // attribute, that property no longer describes the element.
+                            if (reader.MoveToFirstAttribute() == true)
                             {
-                                aaa.Attribute.Add(reader.Name,
-                                                  reader.Value);
+                                do
+                                {
+                                    aaa.Attribute.Add(reader.Name,
+                                                      reader.Value);
 
+                                }
+                                while (reader.MoveToNextAttribute());
                             }
-                            while (reader.MoveToNextAttribute());
+                            // An empty element gets no EndElement, so the cursor goes back to the
+                            // parent here. Without this, the following siblings would be nested under
+                            // it.
+                            if(Empty==true)
+                            {
+                                aaa = aaa.Parent();
+                            }
                         }
-                        // An empty element gets no EndElement, so the cursor goes back to the
-                        // parent here. Without this, the following siblings would be nested under
-                        // it.
-                        if(Empty==true)
+                        /* 要素で値を持つ場合*/
+                        else if (reader.NodeType == System.Xml.XmlNodeType.Text)
                         {
-                            aaa = aaa.Parent();
-                        }
-                    }
-                    /* 要素で値を持つ場合*/
-                    else if (reader.NodeType == System.Xml.XmlNodeType.Text)
-                    {
-                        // Surrounding whitespace and all line breaks are removed. If an element
-                        // has several text nodes, the last one replaces the earlier ones.
-                        String Value = reader.Value;
-                        Value        = Value.Trim();
-                        Value        = Value.Replace("\r","");
-                        Value        = Value.Replace("\n","");
+                            // Surrounding whitespace and all line breaks are removed. If an element
+                            // has several text nodes, the last one replaces the earlier ones.
+                            String Value = reader.Value;
+                            Value        = Value.Trim();
+                            Value        = Value.Replace("\r","");
+                            Value        = Value.Replace("\n","");
 
-                        aaa.Value          = Value;
-                    }
-                    else if(reader.NodeType==System.Xml.XmlNodeType.EndElement)
-                    {
-                        //Element要素が閉じた
-                        aaa=aaa.Parent();
+                            aaa.Value          = Value;
+                        }
+                        else if(reader.NodeType==System.Xml.XmlNodeType.EndElement)
+                        {
+                            //Element要素が閉じた
+                            aaa=aaa.Parent();
+                        }
                     }
                 }
-                reader.Close();
+                finally
+                {
+                    reader.Close();
+                }
                 return true;
             }
             else

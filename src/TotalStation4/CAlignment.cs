@@ -33,7 +33,7 @@ namespace TotalStation4
 
 		public void OutputXML(System.Xml.XmlTextWriter xtw)
 		{
-			// The attributes are optional, but the horizontal child is always written.
+			// The attributes are optional, and the horizontal child is written when it is set.
 			if (CanOutput())
 			{
 
@@ -57,9 +57,9 @@ namespace TotalStation4
 						xtw.WriteAttributeString(null, "Note", null, _Note);
 				}
 
-				// _Horizontal must be non-null here, even when CanOutput passed because of a name,
-				// CRS or note alone.
-				_Horizontal.OutputXML(xtw);
+				// CanOutput can pass because of a name, CRS, note or vertical alone.
+				if (_Horizontal != null)
+					_Horizontal.OutputXML(xtw);
 
 				foreach (CVertical _Vertical in _VerticalList)
 				{

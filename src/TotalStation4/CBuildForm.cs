@@ -126,11 +126,13 @@ namespace TotalStation4
 			{
 
 				xtw.WriteStartElement(null, "tsf:BuildForm", null);
-				// name is written unconditionally. xSectType must be non-null, because only its
-				// length is checked.
+				// name is written unconditionally; xSectType only when it is set.
 				xtw.WriteAttributeString(null, "name", null, _name);
-				if (_xSectType.Length > 0)
-					xtw.WriteAttributeString(null, "xSectType", null, _xSectType);
+				if (_xSectType != null)
+				{
+					if (_xSectType.Length > 0)
+						xtw.WriteAttributeString(null, "xSectType", null, _xSectType);
+				}
 
 				foreach (CComposedPnt _ComposedPnt in _ComposedPntList)
 				{

@@ -19,8 +19,7 @@ namespace TotalStation4
 			if (CanOutput())
 			{
 				xtw.WriteStartElement("rgm:CRS");
-				// _CRSName is read without a null check here.
-				if (_CRSName.Length > 0)
+				if (_CRSName != null && _CRSName.Length > 0)
 				{
 					xtw.WriteAttributeString("CRSName", "", _CRSName);
 				}

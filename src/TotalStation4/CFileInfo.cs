@@ -19,9 +19,7 @@ namespace TotalStation4
 			if (CanOutput())
 			{
 				xtw.WriteStartElement("tsf:FileInfo");
-				// Reached only when CanOutput is true, but _createDate is read without a null
-				// check, so it must be non-null here.
-				if (_createDate.Length > 0)
+				if (_createDate != null && _createDate.Length > 0)
 				{
 					xtw.WriteAttributeString("createDate", "", _createDate);
 				}

@@ -80,13 +80,13 @@ namespace TotalStation4
 			{
 				xtw.WriteStartElement(null, "rgm:PVI", null);
 
-				// CanOutput can pass when _PVIType is null, because the point alone is enough. In
-				// that case this Length call needs a non-null type.
-				if (_PVIType.Length > 0)
-					xtw.WriteAttributeString(null, "PVIType", null, _PVIType);
+				// CanOutput can pass with only a type or only a point, so each is checked for null.
+				if (_PVIType != null)
+					if (_PVIType.Length > 0)
+						xtw.WriteAttributeString(null, "PVIType", null, _PVIType);
 
-				// _PVIPnt must be non-null whenever the element is written.
-				_PVIPnt.OutputXML(xtw);
+				if (_PVIPnt != null)
+					_PVIPnt.OutputXML(xtw);
 
 				xtw.WriteEndElement();
 			}

@@ -16,13 +16,15 @@ namespace TotalStation4
 		// Token: 0x060000BC RID: 188 RVA: 0x0001A444 File Offset: 0x00018644
 		public void OutputXML(XmlTextWriter xtw)
 		{
-			// OutputXML dereferences _Interval, so it must be non-null whenever the element is
-			// written.
+			// Written when the interval or any brake can be written.
 			if (CanOutput())
 			{
 				xtw.WriteStartElement("rgm:StationEquation");
-				// The interval precedes all brakes.
-				_Interval.OutputXML(xtw);
+				// The interval, when set, precedes all brakes.
+				if (_Interval != null)
+				{
+					_Interval.OutputXML(xtw);
+				}
 				foreach (CBrake cbrake in _BrakeList)
 				{
 					cbrake.OutputXML(xtw);
@@ -41,9 +43,8 @@ namespace TotalStation4
 			}
 			foreach (CBrake cbrake in _BrakeList)
 			{
-				// Negated check: since CBrake.CanOutput is always true, brakes alone never make
-				// this return true.
-				if (!cbrake.CanOutput())
+				// Since CBrake.CanOutput is always true, any brake makes this return true.
+				if (cbrake.CanOutput())
 				{
 					return true;
 				}

@@ -17,13 +17,11 @@ namespace TotalStation4
 			if (CanOutput())
 			{
 				xtw.WriteStartElement("rgm:VerticalDatum");
-				// Both strings are read without null checks, so both must be non-null when either
-				// is set.
-				if (_StdName.Length > 0)
+				if (_StdName != null && _StdName.Length > 0)
 				{
 					xtw.WriteAttributeString("StdName", "", _StdName);
 				}
-				if (_DifferToTP.Length > 0)
+				if (_DifferToTP != null && _DifferToTP.Length > 0)
 				{
 					xtw.WriteAttributeString("DifferToTP", "", _DifferToTP);
 				}

@@ -2,7 +2,9 @@ namespace TotalStation4
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.Text;
+    using System.Threading;
     using System.Xml;
 
     public class CControlPoints : TSBase
@@ -98,7 +100,8 @@ namespace TotalStation4
 
         /// <summary>
         /// Returns false only when the output file cannot be created; exceptions thrown while
-        /// writing the body are not caught here.
+        /// writing the body are not caught here, but the file is closed. Numbers are written with
+        /// a dot as the decimal separator whatever the machine's culture.
         /// </summary>
         public bool SaveXML(string path)
         {
@@ -111,50 +114,59 @@ namespace TotalStation4
             {
                 return false;
             }
-            // Indented formatting only adds whitespace between elements; the content stays the
-            // same.
-            xtw.Formatting = Formatting.Indented;
-            xtw.WriteStartDocument();
-            xtw.WriteStartElement("tsf:TSFormControlData");
-            // Namespace declarations are written as plain attributes with prefixed names, so every
-            // prefixed element written below depends on these declarations staying on the root.
-            xtw.WriteAttributeString("xsi:schemaLocation", "", "http://www.nilim.go.jp/ts/main/TSFormControl-4.0 TSFormControl-4.0.xsd");
-            xtw.WriteAttributeString("xmlns:rgm", "", "http://www.nilim.go.jp/ts/main/RoadGM");
-            xtw.WriteAttributeString("xmlns:tsf", "", "http://www.nilim.go.jp/ts/main/TSFormControl-4.0");
-            xtw.WriteAttributeString("xmlns:xsi", "", "http://www.w3.org/2001/XMLSchema-instance");
-            foreach (CFileInfo info in this._FileInfoList)
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try
             {
-                info.OutputXML(xtw);
+                // Indented formatting only adds whitespace between elements; the content stays the
+                // same.
+                xtw.Formatting = Formatting.Indented;
+                xtw.WriteStartDocument();
+                xtw.WriteStartElement("tsf:TSFormControlData");
+                // Namespace declarations are written as plain attributes with prefixed names, so every
+                // prefixed element written below depends on these declarations staying on the root.
+                xtw.WriteAttributeString("xsi:schemaLocation", "", "http://www.nilim.go.jp/ts/main/TSFormControl-4.0 TSFormControl-4.0.xsd");
+                xtw.WriteAttributeString("xmlns:rgm", "", "http://www.nilim.go.jp/ts/main/RoadGM");
+                xtw.WriteAttributeString("xmlns:tsf", "", "http://www.nilim.go.jp/ts/main/TSFormControl-4.0");
+                xtw.WriteAttributeString("xmlns:xsi", "", "http://www.w3.org/2001/XMLSchema-instance");
+                foreach (CFileInfo info in this._FileInfoList)
+                {
+                    info.OutputXML(xtw);
+                }
+                // Sections are written in a fixed order: file info, structure type, CRSs, control
+                // points, road geometry, cross sections, measure points, survey sets, then points.
+                // Reordering changes the document layout.
+                this._StructureType.OutputXML(xtw);
+                this._CRSs.OutputXML(xtw);
+                this._ControlPoints.OutputXML(xtw);
+                foreach (CRoadGm gm in this._RoadGmList)
+                {
+                    gm.OutputXML(xtw);
+                }
+                foreach (CXSections sections in this._XSectionsList)
+                {
+                    sections.OutputXML(xtw);
+                }
+                foreach (CMeasurePnts pnts in this._MeasurePntsList)
+                {
+                    pnts.OutputXML(xtw);
+                }
+                foreach (CSurveySets sets in this._SurveySetsList)
+                {
+                    sets.OutputXML(xtw);
+                }
+                foreach (CPnt pnt in this._PntList)
+                {
+                    pnt.OutputXML(xtw);
+                }
             }
-            // Sections are written in a fixed order: file info, structure type, CRSs, control
-            // points, road geometry, cross sections, measure points, survey sets, then points.
-            // Reordering changes the document layout.
-            this._StructureType.OutputXML(xtw);
-            this._CRSs.OutputXML(xtw);
-            this._ControlPoints.OutputXML(xtw);
-            foreach (CRoadGm gm in this._RoadGmList)
+            finally
             {
-                gm.OutputXML(xtw);
+                // Close writes the missing end tags, including the root element, and then releases
+                // the file.
+                xtw.Close();
+                Thread.CurrentThread.CurrentCulture = culture;
             }
-            foreach (CXSections sections in this._XSectionsList)
-            {
-                sections.OutputXML(xtw);
-            }
-            foreach (CMeasurePnts pnts in this._MeasurePntsList)
-            {
-                pnts.OutputXML(xtw);
-            }
-            foreach (CSurveySets sets in this._SurveySetsList)
-            {
-                sets.OutputXML(xtw);
-            }
-            foreach (CPnt pnt in this._PntList)
-            {
-                pnt.OutputXML(xtw);
-            }
-            // Close writes the missing end tags, including the root element, and then releases the
-            // file.
-            xtw.Close();
             return true;
         }
     }
