@@ -2,16 +2,13 @@ using System.Xml;
 
 namespace TotalStation4
 {
-	// Token: 0x02000033 RID: 51
 	public class CCurve : TSBase
 	{
-        // Token: 0x060000E2 RID: 226 RVA: 0x00005633 File Offset: 0x00003833
         public CCurve(TSBase parent)
 		{
 			_parent = parent;
 		}
 
-		// Token: 0x060000E3 RID: 227 RVA: 0x0001AA54 File Offset: 0x00018C54
 		public void OutputXML(XmlTextWriter xtw)
 		{
 			xtw.WriteStartElement("rgm:Curve");
@@ -30,22 +27,17 @@ namespace TotalStation4
 			xtw.WriteEndElement();
 		}
 
-		// Token: 0x060000E4 RID: 228 RVA: 0x00004A5E File Offset: 0x00002C5E
 		public bool CanOutput()
 		{
 			return true;
 		}
 
-		// Token: 0x040000ED RID: 237
 		public string _Name;
 
-		// Token: 0x040000EE RID: 238
 		public string _Direction;
 
-		// Token: 0x040000EF RID: 239
 		public double _Radius;
 
-		// Token: 0x040000F0 RID: 240
 		public double _Length;
 	}
 }

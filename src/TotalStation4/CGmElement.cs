@@ -4,17 +4,14 @@ using System.Xml;
 
 namespace TotalStation4
 {
-	// Token: 0x02000036 RID: 54
 	public class CGmElement : TSBase
 	{
-		// Token: 0x060000EF RID: 239 RVA: 0x00005679 File Offset: 0x00003879
 		public CGmElement(TSBase parent)
 		{
 			_parent = parent;
 			_ElementList = new List<TSBase>();
 		}
 
-		// Token: 0x060000F0 RID: 240 RVA: 0x0001ABC4 File Offset: 0x00018DC4
 		public void OutputXML(XmlTextWriter xtw)
 		{
 			if (CanOutput())
@@ -58,7 +55,6 @@ namespace TotalStation4
 			}
 		}
 
-		// Token: 0x060000F1 RID: 241 RVA: 0x0001AD00 File Offset: 0x00018F00
 		public bool CanOutput()
 		{
 			// Any non-empty reference string is enough to force output.
@@ -87,19 +83,14 @@ namespace TotalStation4
 			return false;
 		}
 
-		// Token: 0x040000EA RID: 234
 		public string _Name;
 
-		// Token: 0x040000FB RID: 251
 		public string _StartElementPnt;
 
-		// Token: 0x040000FC RID: 252
 		public string _EndElementPnt;
 
-		// Token: 0x040000FD RID: 253
 		public string _RefPI;
 
-		// Token: 0x040000FE RID: 254
 		public List<TSBase> _ElementList;
 	}
 }

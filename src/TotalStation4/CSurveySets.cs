@@ -2,10 +2,8 @@ using System.Collections.Generic;
 using System.Xml;
 namespace TotalStation4
 {
-	// Token: 0x02000019 RID: 25
 	public class CSurveySets : TSBase
 	{
-		// Token: 0x0600008D RID: 141 RVA: 0x000053B0 File Offset: 0x000035B0
 		public CSurveySets(TSBase parent)
 		{
 			_parent = parent;
@@ -13,7 +11,6 @@ namespace TotalStation4
 			_SurveyRefPntList = new List<CSurveyRefPnt>();
 		}
 
-		// Token: 0x0600008E RID: 142 RVA: 0x00019B4C File Offset: 0x00017D4C
 		public void OutputXML(XmlTextWriter xtw)
 		{
 			// The element is emitted if a header string is set or any child can output.
@@ -52,7 +49,6 @@ namespace TotalStation4
 			}
 		}
 
-		// Token: 0x0600008F RID: 143 RVA: 0x00019C64 File Offset: 0x00017E64
 		public bool CanOutput()
 		{
 			// _desc counts toward output here but is never written as an attribute.
@@ -79,25 +75,18 @@ namespace TotalStation4
 			return false;
 		}
 
-		// Token: 0x040000A7 RID: 167
 		public string _name;
 
-		// Token: 0x040000A8 RID: 168
 		public string _equipmentType;
 
-		// Token: 0x040000A9 RID: 169
 		public string _setupType;
 
-		// Token: 0x040000AA RID: 170
 		public string _timeStamp;
 
-		// Token: 0x040000AB RID: 171
 		public string _desc;
 
-		// Token: 0x040000AC RID: 172
 		public List<CSurveyPosition> _SurveyPositionList;
 
-		// Token: 0x040000AD RID: 173
 		public List<CSurveyRefPnt> _SurveyRefPntList;
 	}
 }
