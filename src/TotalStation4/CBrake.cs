@@ -12,13 +12,11 @@ namespace TotalStation4
 		public void OutputXML(XmlTextWriter xtw)
 		{
 			xtw.WriteStartElement("rgm:Brake");
-			int beforeStationNO = _BeforeStationNO;
 			// Station numbers are written as plain integers; distances use four decimals.
-			xtw.WriteAttributeString("BeforeStationNO", "", beforeStationNO.ToString());
+			xtw.WriteAttributeString("BeforeStationNO", "", _BeforeStationNO.ToString());
 			xtw.WriteAttributeString("BeforeAddDist", "", _BeforeAddDist.ToString("0.0000"));
 			xtw.WriteAttributeString("CumulativeDist", "", _CumulativeDist.ToString("0.0000"));
-			int afterStationNO = _AfterStationNO;
-			xtw.WriteAttributeString("AfterStationNO", "", afterStationNO.ToString());
+			xtw.WriteAttributeString("AfterStationNO", "", _AfterStationNO.ToString());
 			xtw.WriteAttributeString("AfterAddDist", "", _AfterAddDist.ToString("0.0000"));
 			xtw.WriteEndElement();
 		}

@@ -56,8 +56,7 @@ namespace TotalStation4
 			// default.
 			if (!_seriesPnt)
 			{
-				Boolean _seriesPnt_io = _seriesPnt;
-				xtw.WriteAttributeString(null, "seriesPnt", null, _seriesPnt_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "seriesPnt", null, _seriesPnt.ToString().ToLower());
 			}
 			if (_dataType != null)
 			{
@@ -69,8 +68,7 @@ namespace TotalStation4
 			// appear as "false".
 			if (__existence)
 			{
-				Boolean _existence_io = _existence;
-				xtw.WriteAttributeString(null, "existence", null, _existence_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "existence", null, _existence.ToString().ToLower());
 			}
 			if (_textnode != null)
 			{

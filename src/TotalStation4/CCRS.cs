@@ -39,28 +39,23 @@ namespace TotalStation4
 			{
 				return true;
 			}
-			CGeodeticDatum geodeticDatum = _GeodeticDatum;
-			if (geodeticDatum != null && geodeticDatum.CanOutput())
+			if (_GeodeticDatum != null && _GeodeticDatum.CanOutput())
 			{
 				return true;
 			}
-			CVerticalDatum verticalDatum = _VerticalDatum;
-			if (verticalDatum != null && verticalDatum.CanOutput())
+			if (_VerticalDatum != null && _VerticalDatum.CanOutput())
 			{
 				return true;
 			}
-			CHorizontalCoordinateSystem horizontalCoordinateSystem = _HorizontalCoordinateSystem;
-			if (horizontalCoordinateSystem != null && horizontalCoordinateSystem.CanOutput())
+			if (_HorizontalCoordinateSystem != null && _HorizontalCoordinateSystem.CanOutput())
 			{
 				return true;
 			}
-			CVerticalCoordinateSystem verticalCoordinateSystem = _VerticalCoordinateSystem;
-			if (verticalCoordinateSystem != null && verticalCoordinateSystem.CanOutput())
+			if (_VerticalCoordinateSystem != null && _VerticalCoordinateSystem.CanOutput())
 			{
 				return true;
 			}
-			CRemark remark = _Remark;
-			return remark != null && remark.CanOutput();
+			return _Remark != null && _Remark.CanOutput();
 		}
 
 		public string _CRSName;

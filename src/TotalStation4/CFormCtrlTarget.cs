@@ -41,8 +41,7 @@ namespace TotalStation4
 			// xSectChg is written only when true.
 			if (_xSectChg)
 			{
-				Boolean _xSectChg_io = _xSectChg;
-				xtw.WriteAttributeString(null, "xSectChg", null, _xSectChg_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "xSectChg", null, _xSectChg.ToString().ToLower());
 			}
 			xtw.WriteEndElement();
 		}

@@ -52,8 +52,7 @@ namespace TotalStation4
 			// out.
 			if (_xSectChg)
 			{
-				Boolean _xSectChg_io = _xSectChg;
-				xtw.WriteAttributeString(null, "xSectChg", null, _xSectChg_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "xSectChg", null, _xSectChg.ToString().ToLower());
 			}
 			if (_targetPnt != null)
 			{

@@ -32,8 +32,7 @@ namespace TotalStation4
 
 		public bool CanOutput()
 		{
-			CInterval interval = _Interval;
-			if (interval != null && interval.CanOutput())
+			if (_Interval != null && _Interval.CanOutput())
 			{
 				return true;
 			}

@@ -42,13 +42,11 @@ namespace TotalStation4
 			// The xSectChg and controlSect flags are written only when true.
 			if (_xSectChg)
 			{
-				Boolean _xSectChg_io = _xSectChg;
-				xtw.WriteAttributeString(null, "xSectChg", null, _xSectChg_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "xSectChg", null, _xSectChg.ToString().ToLower());
 			}
 			if (_controlSect)
 			{
-				Boolean _controlSect_io = _controlSect;
-				xtw.WriteAttributeString(null, "controlSect", null, _controlSect_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "controlSect", null, _controlSect.ToString().ToLower());
 			}
 			// Build forms are written before the existing build forms. The existing ones currently
 			// produce no output.
@@ -108,8 +106,7 @@ namespace TotalStation4
 			// alignment is written only when false, as "false".
 			if (!_alignment)
 			{
-				Boolean _alignment_io = _alignment;
-				xtw.WriteAttributeString(null, "alignment", null, _alignment_io.ToString().ToLower());
+				xtw.WriteAttributeString(null, "alignment", null, _alignment.ToString().ToLower());
 			}
 			// _projectPhase must not be null, because only its length is checked.
 			if (_projectPhase.Length > 0)
