@@ -46,14 +46,11 @@ public partial class CConvert2to4
 		if (_from == null)return null;
 
 		Dat.CTSFormControlData _to = new Dat.CTSFormControlData();
-		// Only the first cross-section is read here; with no cross-sections it is null.
-		XSection _tmpxs = _from._XSections.Count > 0 ? (XSection)_from._XSections[0] : null;
 		
 		///////////////////////////////////////////////////////////////
 
 		// The time is taken in UTC, as the literal Z suffix says.
-		System.DateTime temptime=System.DateTime.UtcNow;
-		string _creationtime=temptime.ToString("yyyy-MM-ddTHH:mm:ssZ");
+		string _creationtime=System.DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ssZ");
 		
 		
 		//FileInfo要素
@@ -112,11 +109,9 @@ public partial class CConvert2to4
 
 		Dat.CControlPoints _cpnts = new Dat.CControlPoints(_to);
 
-		TSFormControlData _tmpdata = _from;
-
-		if (_tmpdata._ControlPnts != null)
+		if (_from._ControlPnts != null)
 		{
-			_cpnts._refCRS = _tmpdata._ControlPnts._refCRS;
+			_cpnts._refCRS = _from._ControlPnts._refCRS;
 
 			foreach (ControlPoint _cpnt in _from._ControlPnts._ControlPoints)
 			{
@@ -425,15 +420,12 @@ public partial class CConvert2to4
 						_cptap._code = _cp._code;
 						_cptap._location = _cp._location;
 
-						string _tmpstr = _cp._componentType;
-
-						_cptap._componentType = _tmpstr;
-						if (_tmpstr !=null )
+						_cptap._componentType = _cp._componentType;
+						if (_cptap._componentType !=null )
 						{
-							string _emptystr = "";
 							// Both half-width and full-width parenthesised Fill/Cut tags are
 							// removed. For example "法面（Fill）" becomes "法面".
-							_cptap._componentType = _cptap._componentType.Replace("(Fill)", _emptystr).Replace("(Cut)", _emptystr).Replace("（Fill）", _emptystr).Replace("（Cut）", _emptystr);
+							_cptap._componentType = _cptap._componentType.Replace("(Fill)", "").Replace("(Cut)", "").Replace("（Fill）", "").Replace("（Cut）", "");
 						}
 						_cptap._seriesPnt = _cp._seriesPnt;
 						// _location must not be null here or Equals throws. Center points get the
@@ -531,12 +523,9 @@ public partial class CConvert2to4
 
 				_cmp._cumulativeDist = _mp._cumulativeDist;
 
-				double _z=_mp._E;
-				double _y=_mp._y;
-				double _x=_mp._x;
 				// The text node is ordered x, y, z with z taken from the elevation _E, with a dot
 				// as the decimal separator whatever the machine settings.
-				_cmp._textnode = _x.ToString(CultureInfo.InvariantCulture) +" "+ _y.ToString(CultureInfo.InvariantCulture) +" "+ _z.ToString(CultureInfo.InvariantCulture);
+				_cmp._textnode = _mp._x.ToString(CultureInfo.InvariantCulture) +" "+ _mp._y.ToString(CultureInfo.InvariantCulture) +" "+ _mp._E.ToString(CultureInfo.InvariantCulture);
 				_cmp._x = _mp._x;
 				_cmp._y = _mp._y;
 				_cmp._z = _mp._E;
@@ -571,13 +560,11 @@ public partial class CConvert2to4
 				}
 				_cmp._cLOffset = _mp._cLOffset;
 					
-				string _tmpstr = _mp._timeStamp;
-
-				_cmp._timeStamp = _tmpstr;
+				_cmp._timeStamp = _mp._timeStamp;
 
 				// A measured point with no time stamp gets the conversion time, so the field is
 				// never null.
-				if(_tmpstr==null){_cmp._timeStamp = _creationtime; }
+				if(_mp._timeStamp==null){_cmp._timeStamp = _creationtime; }
 
 				_cmp._prismMethod = "";
 				_cmp._surveySets = "施工管理データ交換標準コンバータによる作成のため未定義";
@@ -597,9 +584,9 @@ public partial class CConvert2to4
 		}
 
 		// SurveySets要素 : 機器データ
-		if (_tmpdata._ControlPnts != null)
+		if (_from._ControlPnts != null)
 		{
-			ControlPnt _cpntt = _tmpdata._ControlPnts;
+			ControlPnt _cpntt = _from._ControlPnts;
 
 			// Survey set data is made only when at least one control point exists, since its
 			// reference point is taken from that list.

@@ -170,8 +170,6 @@ public class TSFormControlData : TSBase
                 {
                     mXML = mTop.Items()[n];
 
-                    String str = mXML.Name();
-
                     if (mXML.Name() == "CRSs")
                     {
                         int crsLoope = mXML.Items().Length;
@@ -830,8 +828,7 @@ public class TSFormControlData : TSBase
 
             if (mCp.__E)
             {
-                double col = mCp._E;
-                mXML3.Attribute.Add("E", col.ToString(CultureInfo.InvariantCulture));
+                mXML3.Attribute.Add("E", mCp._E.ToString(CultureInfo.InvariantCulture));
             }
             if (mCp.__class)
                 mXML3.Attribute.Add("class", mCp._class);
@@ -1110,14 +1107,8 @@ public class TSFormControlData : TSBase
             // element, so the next RoadGm or XSections starts there.
             mXML2 = mXML3.Parent().Parent();
         }
-        string getAlignNm = "";
-        string getVertiNm = "";
-
         string getAlignNmFix = "";
         string getVertiNmFix = "";
-
-        // Not used below.
-        int countChg = 0;
 
         // 標準横断
         for (int cXS = 0; cXS < _XSections.Count; cXS++)

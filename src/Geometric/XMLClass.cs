@@ -948,7 +948,7 @@ public class ComposedPnt:TSBase
 					if(x._cumulativeDist == pp._controlSect &&
 						this._code == pp._targetPnt) {
 						//該当する構成点に置き換えるべき
-						return (TSBase)pp;
+						return pp;
 					}
 				}
 			}

@@ -253,20 +253,17 @@ namespace Lxml
             
             if (this.Value != null && this.Value != "" && this.mItems.Count == 0)
             {
-                String str = this.mName;
                 // A value with no children is written on one line, with XML escapes. A space always
                 // follows the name, even when there are no attributes.
-                String res1 = indent + "<" + mNameSpace + str + " " + attr + ">";
-                String str2 = this.mName;
-                String res2 = "</" + mNameSpace + str2 + ">";
+                String res1 = indent + "<" + mNameSpace + this.mName + " " + attr + ">";
+                String res2 = "</" + mNameSpace + this.mName + ">";
                 WriteLine(path, res1 + System.Security.SecurityElement.Escape(this.Value) + res2, enc);
             }
             // 子アイテムが指定されている
             else if (this.Value != null && this.Value != "" && mItems.Count > 0 ||
                      (this.Value == null || this.Value == "")  && mItems.Count > 0)
             {
-                String str = this.mName;
-                WriteLine(path, indent + "<" + mNameSpace + str + " " + attr + ">", enc);
+                WriteLine(path, indent + "<" + mNameSpace + this.mName + " " + attr + ">", enc);
 
                 // When there are children, the value goes on its own line, indented two spaces
                 // deeper, before the children.
@@ -280,15 +277,13 @@ namespace Lxml
                     item.SaveXML(path, enc);
                 }
 
-                String str2 = this.mName;
-                WriteLine(path, indent + "</" + mNameSpace + str2 + ">", enc);
+                WriteLine(path, indent + "</" + mNameSpace + this.mName + ">", enc);
             }
 
             else
             {
-                String str = this.mName;
                 // With no value and no children, the element is written as self-closing.
-                WriteLine(path, indent + "<" + mNameSpace + str + " " + attr + "/>", enc);
+                WriteLine(path, indent + "<" + mNameSpace + this.mName + " " + attr + "/>", enc);
             }
         }
 
