@@ -129,7 +129,7 @@ namespace Lxml
         public String getAllPeir()
         {
             // 返す文字列
-            String FF = "";
+            String pairs = "";
 
             if (this.mCount > 0)
             {
@@ -140,13 +140,13 @@ namespace Lxml
                     {
                         // A single space separates pairs. With no attributes the result is empty,
                         // not null.
-                        FF = FF + " ";
+                        pairs = pairs + " ";
                     }
 
-                    FF = FF + getPeir(c);
+                    pairs = pairs + getPeir(c);
                 }
             }
-            return FF;
+            return pairs;
         }
     };
 
@@ -373,7 +373,7 @@ namespace Lxml
             if(File.Exists(path)==true)
             {
                 System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(path); //ファイルを読み込む
-                XML aaa = this;
+                XML cursor = this;
 
                 try
                 {
@@ -384,13 +384,13 @@ namespace Lxml
                         {
                             // The declaration is stored on the root itself. Its name and attributes,
                             // such as version and encoding, go onto this object and not onto a child.
-                            aaa.Name(reader.Name);
-                            aaa.Row    = reader.LineNumber;
+                            cursor.Name(reader.Name);
+                            cursor.Row    = reader.LineNumber;
                             if (reader.MoveToFirstAttribute() == true)
                             {
                                 do
                                 {
-                                    aaa.Attribute.Add(reader.Name,
+                                    cursor.Attribute.Add(reader.Name,
                                                       reader.Value);
 
                                 }
@@ -402,8 +402,8 @@ namespace Lxml
                         {
                             // The cursor moves down to the new child. Each EndElement later moves it
                             // back up one level.
-                            aaa      = aaa.AddItem(reader.Name);
-                            aaa.Row  = reader.LineNumber;
+                            cursor      = cursor.AddItem(reader.Name);
+                            cursor.Row  = reader.LineNumber;
 
                             //空要素はEndElementが来ないので、ここで親に戻る
                             Boolean Empty=reader.IsEmptyElement;
@@ -413,7 +413,7 @@ namespace Lxml
                             {
                                 do
                                 {
-                                    aaa.Attribute.Add(reader.Name,
+                                    cursor.Attribute.Add(reader.Name,
                                                       reader.Value);
 
                                 }
@@ -424,7 +424,7 @@ namespace Lxml
                             // it.
                             if(Empty==true)
                             {
-                                aaa = aaa.Parent();
+                                cursor = cursor.Parent();
                             }
                         }
                         /* 要素で値を持つ場合*/
@@ -437,12 +437,12 @@ namespace Lxml
                             Value        = Value.Replace("\r","");
                             Value        = Value.Replace("\n","");
 
-                            aaa.Value          = Value;
+                            cursor.Value          = Value;
                         }
                         else if(reader.NodeType==System.Xml.XmlNodeType.EndElement)
                         {
                             //Element要素が閉じた
-                            aaa=aaa.Parent();
+                            cursor=cursor.Parent();
                         }
                     }
                 }
